@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class BoatSpeed : MonoBehaviour {
+	public float SpeedOfBoat;
+
+	// Use this for initialization
+	void Start () {
+		float Indicator = (float)PlayerPrefs.GetInt ("Level");
+		// Level 21 is not rebased and stays at 21, while 22 becomes 1.
+		if (Indicator > 21 && Indicator < 42) {
+			Indicator = Indicator - 21;
+		}
+		// Level 42 becomes 1; level 41 becomes 20 through the previous branch.
+		if (Indicator >= 42) {
+			Indicator = Indicator - 41;
+		}
+		float Success = 0.2f * Indicator;
+		// Mathf.Sign returns 1 for zero, so a speed of 0 gains positive speed.
+		if (Mathf.Sign (SpeedOfBoat) == -1f) {
+			Success = -1f * Success;
+		}
+		
+		SpeedOfBoat = SpeedOfBoat + Success;
+		
+	}
+	
+	void FixedUpdate () {
+		// Runs in FixedUpdate, where Time.deltaTime gives the fixed step, so movement is per
+		// second and frame-rate independent.
+		transform.Translate (Vector3.forward * SpeedOfBoat * Time.deltaTime);
+
+	}
+}

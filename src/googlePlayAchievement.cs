@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class googlePlayAchievement : MonoBehaviour 
+{
+
+
+	void OnClick (){
+		Social.ShowAchievementsUI();
+	}
+}
