@@ -88,9 +88,8 @@ public class LevelJustPlayed : MonoBehaviour {
 		
 		for(int i=noOfBowsUnlocked ;i<controller1.StarsRequiredToPurchaseWeapon.Length;i++)
 		{
-    		// Every pass checks the same index, the first locked bow, so the notice and sound can
-    		// repeat for each remaining bow.
-    		if(PlayerPrefs.GetInt("TotalStars")>=controller1.StarsRequiredToPurchaseWeapon[noOfBowsUnlocked])
+    		// Each locked bow whose stars are reached shows the notice and plays the sound.
+    		if(PlayerPrefs.GetInt("TotalStars")>=controller1.StarsRequiredToPurchaseWeapon[i])
 			{
 				NotifyForNewBow.SetActive(true);
 				
