@@ -7,26 +7,6 @@ using Xunit;
 
 public class CityJobTests : GameTest
 {
-	static void Seed (params object[] pairs)
-	{
-		for (int i = 0; i < pairs.Length; i += 2)
-			PlayerPrefs.SetInt ((string)pairs [i], (int)pairs [i + 1]);
-		Restart ();
-	}
-
-	static string Printed (Action act)
-	{
-		TextWriter stdout = Console.Out;
-		StringWriter printed = new StringWriter ();
-		Console.SetOut (printed);
-		try {
-			act ();
-		} finally {
-			Console.SetOut (stdout);
-		}
-		return printed.ToString ();
-	}
-
 	static int Count (string text, string part) { return Regex.Matches (text, Regex.Escape (part)).Count; }
 
 	[Theory]
@@ -69,7 +49,7 @@ public class CityJobTests : GameTest
 	{
 		PlayLevel ("Venice", 1);
 		GameObject board = Find ("BullsEye");
-		string sound = Printed (() => {
+		string sound = Output (() => {
 			Game.Tap ();
 			Game.Tap ();
 		});
@@ -88,7 +68,7 @@ public class CityJobTests : GameTest
 		Assert.Equal (1, Pref ("TotalBullsEye"));
 		Assert.True (board == null);
 		Assert.Equal (Find ("SpawnPoint1").transform.position, Find ("BullsEye").transform.position);
-		Assert.Equal (1, Count (Printed (Game.Tap), "Sound: BowFire on Bow1"));
+		Assert.Equal (1, Count (Output (Game.Tap), "Sound: BowFire on Bow1"));
 	}
 
 	[Fact]

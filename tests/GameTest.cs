@@ -46,6 +46,38 @@ public abstract class GameTest : IDisposable
 	protected static int Pref (string key) { return PlayerPrefs.GetInt (key); }
 	protected static void Wait (float seconds) { Host.Run (seconds); }
 
+	/// <summary>The saved game holds each key=value of the spec, the keys written.</summary>
+	protected static void Saved (string spec)
+	{
+		foreach (string pair in spec.Split (' ')) {
+			string key = pair.Split ('=') [0];
+			Assert.True (PlayerPrefs.HasKey (key), "no key " + key);
+			Assert.Equal (pair, key + "=" + Pref (key));
+		}
+	}
+
+	/// <summary>A saved game with these key, value pairs, then the game started again on it.</summary>
+	protected static void Seed (params object[] pairs)
+	{
+		for (int i = 0; i < pairs.Length; i += 2)
+			PlayerPrefs.SetInt ((string)pairs [i], (int)pairs [i + 1]);
+		Restart ();
+	}
+
+	/// <summary>What the game prints while it does that.</summary>
+	protected static string Output (Action act)
+	{
+		TextWriter was = Console.Out;
+		StringWriter output = new StringWriter ();
+		Console.SetOut (output);
+		try {
+			act ();
+		} finally {
+			Console.SetOut (was);
+		}
+		return output.ToString ();
+	}
+
 	protected static void Click (params string[] names)
 	{
 		foreach (string name in names)

@@ -7,35 +7,6 @@ using Xunit;
 
 public class MenuJobTests : GameTest
 {
-	static void AssertPrefs (string spec)
-	{
-		foreach (string pair in spec.Split (' ')) {
-			string[] kv = pair.Split ('=');
-			Assert.True (PlayerPrefs.HasKey (kv [0]), "no key " + kv [0]);
-			Assert.Equal (pair, kv [0] + "=" + Pref (kv [0]));
-		}
-	}
-
-	static void Seed (string spec)
-	{
-		foreach (string pair in spec.Split (' '))
-			PlayerPrefs.SetInt (pair.Split ('=') [0], int.Parse (pair.Split ('=') [1]));
-		Restart ();
-	}
-
-	static string Output (Action act)
-	{
-		TextWriter old = Console.Out;
-		StringWriter capture = new StringWriter ();
-		Console.SetOut (capture);
-		try {
-			act ();
-		} finally {
-			Console.SetOut (old);
-		}
-		return capture.ToString ();
-	}
-
 	static IList<string> Hits { get { return Find ("GoogleAnalytics").GetComponent<GoogleAnalyticsV3> ().Hits; } }
 
 	static void AssertShown (string shown, string hidden)
@@ -54,9 +25,9 @@ public class MenuJobTests : GameTest
 			+ " 1WeaponUnlock=1 2WeaponUnlock=0 10WeaponUnlock=0 2WeaponRange=40 7WeaponRange=140 6WeaponStability=5 1WeaponZoom=14 6WeaponZoom=40"
 			+ " TotalBullsEye=0 50Apples=0 4GemPack=0 AdFreeGame=0 21Dubai=0";
 		string firstUpgrade = " FirstUpdate=1 1WeaponRange=30 1WeaponStability=10 VeniceCoins=400 UpgradeCount=1";
-		AssertPrefs (seeds + firstUpgrade);
+		Saved (seeds + firstUpgrade);
 		Restart ();
-		AssertPrefs (seeds + firstUpgrade);
+		Saved (seeds + firstUpgrade);
 	}
 
 	[Fact]
@@ -84,7 +55,7 @@ public class MenuJobTests : GameTest
 		Click ("BackButton");
 		AssertShown ("MainMenu", "StageSelection");
 
-		Seed ("Level=7");
+		Seed ("Level", 7);
 		ChooseLevel ("Venice", 7);
 		Click ("StoreButton");
 		AssertShown ("StoreMenu", "PopUp");
@@ -135,17 +106,17 @@ public class MenuJobTests : GameTest
 	[Fact]
 	public void StageSelectionShowsEachCityTotalsAndLocksParisAndDubai ()
 	{
-		Seed ("VeniceScore=4200 VeniceStars=7 VeniceGems=2 ParisScore=900 ParisCoins=60 ParisStars=3 ParisGems=1 DubaiScore=80 DubaiStars=1");
+		Seed ("VeniceScore", 4200, "VeniceStars", 7, "VeniceGems", 2, "ParisScore", 900, "ParisCoins", 60, "ParisStars", 3, "ParisGems", 1, "DubaiScore", 80, "DubaiStars", 1);
 		Click ("PlayButton");
 		Assert.Equal (new[] { "4200", "400", "7", "2" }, new[] { "VeniceScore", "VeniceCoins", "VeniceStars", "VeniceGems" }.Select (Text));
 		AssertShown ("Venice ParisLocked DubaiLocked", "Paris Dubai");
 
-		Seed ("Stage2=1");
+		Seed ("Stage2", 1);
 		Click ("PlayButton");
 		AssertShown ("Paris DubaiLocked", "ParisLocked Dubai");
 		Assert.Equal (new[] { "900", "60", "3", "1" }, new[] { "ParisScore", "ParisCoins", "ParisStars", "ParisGems" }.Select (Text));
 
-		Seed ("Stage3=1");
+		Seed ("Stage3", 1);
 		Click ("PlayButton");
 		AssertShown ("Paris Dubai", "ParisLocked DubaiLocked");
 		Assert.Equal (new[] { "80", "0", "1", "0" }, new[] { "DubaiScore", "DubaiCoins", "DubaiStars", "DubaiGems" }.Select (Text));
@@ -156,7 +127,7 @@ public class MenuJobTests : GameTest
 	[Fact]
 	public void LevelSelectionShowsUnlockedLevelsWithStarsAndAnAdEveryThirdVisit ()
 	{
-		Seed ("Stage2=1 Level=24 Level1=3 Level2=1 Level22=2");
+		Seed ("Stage2", 1, "Level", 24, "Level1", 3, "Level2", 1, "Level22", 2);
 		Click ("PlayButton", "Venice");
 		AssertShown ("level01_Star1 level01_Star2 level01_Star3 level02_Star1 level03_UnLock level21_UnLock",
 			"level02_Star2 level03_Star1 level01_Lock level21_Lock");
@@ -172,7 +143,7 @@ public class MenuJobTests : GameTest
 			}).Contains (ad))
 				adVisits.Add (visit);
 		Assert.Equal (new[] { 4, 7 }, adVisits);
-		Seed ("Ads=0");
+		Seed ("Ads", 0);
 		Assert.DoesNotContain (ad, Output (() => {
 			for (int visit = 0; visit < 3; visit++) {
 				Restart ();
@@ -184,7 +155,7 @@ public class MenuJobTests : GameTest
 	[Fact]
 	public void ChoosingALevelOpensTheBriefingOrThePopUpByTheBowGates ()
 	{
-		Seed ("Level=21");
+		Seed ("Level", 21);
 		ChooseLevel ("Venice", 6);
 		AssertShown ("LevelBriefing", "LevelSelection PopUp");
 		Assert.Equal (new[] { "13000", "2 Lamps", "2 Tennis Balls", "2 Cans" }, new[] { "RequiredScore", "Target1", "Target2", "Target3" }.Select (Text));
@@ -230,7 +201,7 @@ public class MenuJobTests : GameTest
 			new[] { "UpgradePrice", "RangeInfo", "StabilityInfo", "ZoomPrice", "ZoomInfo" }.Select (Text));
 		Assert.Equal (new[] { 0.75f, 1f, 10f / 15, 1f, 0.7f, 1f }, new[] { "Range", "RangeNext", "Stability", "StabilityNext", "Zoom", "ZoomNext" }.Select (Fill));
 		Click ("RangePurchaseButton", "ZoomPurchaseButton");
-		AssertPrefs ("1WeaponRange=40 1WeaponStability=15 TotalCoins=250 1WeaponZoom=20 TotalGems=1");
+		Saved ("1WeaponRange=40 1WeaponStability=15 TotalCoins=250 1WeaponZoom=20 TotalGems=1");
 		Assert.Equal (new[] { "250", "1", "", "", "" }, new[] { "Coins", "Gems", "UpgradePrice", "RangeInfo", "ZoomPrice" }.Select (Text));
 		Assert.Equal (1f, Fill ("Range"));
 
@@ -241,17 +212,17 @@ public class MenuJobTests : GameTest
 		Game.Swipe (200, 0);
 		AssertShown ("Bow1 RangeBar", "Bow2 BowPurchaseButton");
 
-		Seed ("TotalStars=15 TotalCoins=1600 TotalGems=2");
+		Seed ("TotalStars", 15, "TotalCoins", 1600, "TotalGems", 2);
 		Click ("StoreButton");
 		Game.Swipe (-200, 0);
 		Assert.Equal ("1500", Text ("BowPrice"));
 		Click ("BowPurchaseButton");
-		AssertPrefs ("2WeaponUnlock=1 TotalCoins=100");
+		Saved ("2WeaponUnlock=1 TotalCoins=100");
 		AssertShown ("RangeBar Upgrades", "BowPurchaseButton RangeGrey");
 		Click ("RangePurchaseButton");
 		AssertShown ("PurchaseMenu CoinPacks", "StoreMenu GemPacks");
 		Click ("BackButton", "ZoomPurchaseButton");
 		AssertShown ("PurchaseMenu GemPacks", "StoreMenu CoinPacks");
-		AssertPrefs ("2WeaponRange=40 TotalCoins=100 2WeaponZoom=20 TotalGems=2");
+		Saved ("2WeaponRange=40 TotalCoins=100 2WeaponZoom=20 TotalGems=2");
 	}
 }

@@ -4,19 +4,6 @@ using Xunit;
 
 public class RuleTests : GameTest
 {
-	static void Seed (params object[] pairs)
-	{
-		for (int i = 0; i < pairs.Length; i += 2)
-			if ((string)pairs [i] != "")
-				PlayerPrefs.SetInt ((string)pairs [i], (int)pairs [i + 1]);
-		Restart ();
-	}
-
-	static void Saved (string expected)
-	{
-		Assert.Equal (expected, string.Join (" ", expected.Split (' ').Select (p => p.Split ('=') [0]).Select (k => k + "=" + Pref (k))));
-	}
-
 	static Mission Mission () { return GameObject.FindGameObjectWithTag ("MissionController").GetComponent<Mission> (); }
 
 	static WeaponController Weapons () { return GameObject.FindGameObjectWithTag ("WeaponController").GetComponent<WeaponController> (); }
@@ -49,14 +36,14 @@ public class RuleTests : GameTest
 	}
 
 	[Theory]
-	[InlineData ("Venice", 11, "", 0, "You Need To Unlock Another Bow", "BLADE")]
+	[InlineData ("Venice", 11, "Level", 63, "You Need To Unlock Another Bow", "BLADE")]
 	[InlineData ("Venice", 11, "2WeaponUnlock", 1, null, null)]
-	[InlineData ("Venice", 9, "", 0, "Upgrade Range To Minimum ", "40 m")]
+	[InlineData ("Venice", 9, "Level", 63, "Upgrade Range To Minimum ", "40 m")]
 	[InlineData ("Venice", 6, "1WeaponRange", 20, "Upgrade Range To Minimum ", "30 m")]
-	[InlineData ("Venice", 6, "", 0, null, null)]
-	[InlineData ("Venice", 7, "", 0, "Upgrade Scope To Minimum ", "2x")]
+	[InlineData ("Venice", 6, "Level", 63, null, null)]
+	[InlineData ("Venice", 7, "Level", 63, "Upgrade Scope To Minimum ", "2x")]
 	[InlineData ("Venice", 7, "1WeaponZoom", 20, null, null)]
-	[InlineData ("Paris", 11, "", 0, "You Need To Unlock Another Bow", "ALPHA")]
+	[InlineData ("Paris", 11, "Level", 63, "You Need To Unlock Another Bow", "ALPHA")]
 	[InlineData ("Paris", 2, "3WeaponUnlock", 1, "Upgrade Scope To Minimum ", "6x")]
 	public void LevelButtonsOpenTheBriefingOnlyWithTheRequiredBow (string city, int slot, string key, int value, string message, string numerics)
 	{

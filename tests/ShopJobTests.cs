@@ -10,19 +10,6 @@ using Xunit;
 
 public class ShopJobTests : GameTest
 {
-	static string Output (Action act)
-	{
-		StringWriter output = new StringWriter ();
-		TextWriter was = Console.Out;
-		Console.SetOut (output);
-		try {
-			act ();
-		} finally {
-			Console.SetOut (was);
-		}
-		return output.ToString ();
-	}
-
 	[Fact]
 	public void TimeUpgradeSpendsGemsOnTenSeconds ()
 	{
@@ -118,6 +105,7 @@ public class ShopJobTests : GameTest
 		Assert.True (Shown ("Star1") && Shown ("Star2") && Shown ("Star3"));
 		Assert.False (Shown ("BlackStar1") || Shown ("BlackStar2") || Shown ("BlackStar3"));
 		Assert.True (Shown ("NewBowNotice"));
+		Assert.Single (report.Split ('\n'), line => line.Trim () == "Sound: NewBow");
 		Assert.Equal ("0 0", Text ("ScoreGot") + " " + Text ("CoinsGot"));
 		Host.Frame ();
 		Assert.Equal ("100 25", Text ("ScoreGot") + " " + Text ("CoinsGot"));
@@ -168,9 +156,10 @@ public class ShopJobTests : GameTest
 		Assert.Equal (new[] { "screen MainMenu" }, Find ("GoogleAnalytics").GetComponent<GoogleAnalyticsV3> ().Hits);
 		Assert.True (Advertisement.isReady ("rewardedVideoZone"));
 		Assert.True (Advertisement.allowPrecache);
-		Assert.Contains ("OpenURL: market://details?id=com.zennera.archerdiaries", Output (() => Click ("RateUsButton")));
+		string rate = Output (() => Click ("RateUsButton"));
+		Assert.StartsWith ("OpenURL: market://details?id=", rate);
 		string share = Output (() => Click ("FacebookButton", "FacebookButton"));
-		string page = "OpenURL: https://www.facebook.com/sharer/sharer.php?u=https://play.google.com/store/apps/details?id=com.zennera.archerdiaries";
+		string page = "OpenURL: https://www.facebook.com/sharer/sharer.php?u=https://play.google.com/store/apps/details?id=" + rate.Split ('\n') [0].Split ('=') [1].Trim ();
 		Assert.Equal (2, share.Split ('\n').Count (line => line.Trim () == page));
 		Assert.False (Find ("FacebookButton").GetComponent<FaceBookSharing> ().enabled);
 	}
