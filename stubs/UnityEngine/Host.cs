@@ -221,8 +221,9 @@ namespace UnityEngine
 					CopyFields ((Component)pair.Key, (Component)pair.Value, map);
 			if (place != null)
 				place (copy.transform);
-			if (!building && copy.activeInHierarchy)
-				foreach (Component c in components.Where (c => map.ContainsValue (c)).ToList ())
+			HashSet<Object> copies = new HashSet<Object> (map.Values);
+			if (!building)
+				foreach (Component c in components.Where (c => copies.Contains (c) && Live (c.gameObject)).ToList ())
 					Wake (c);
 			return map [original];
 		}
