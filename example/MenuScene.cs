@@ -91,10 +91,9 @@ public static class MenuScene
 		Kit.Button<googleLeaderBoard>("LeaderboardButton", mainMenu);
 		Kit.SkillLevel(mainMenu, hudText);
 		CaptionsScript captions = Kit.Add<CaptionsScript>("Captions", mainMenu);
-		string[] tips = { "Upgrade range, stability and scope in the store", "Stars unlock new bows", "Watch videos to earn coins and gems", "Buy more time with gems in the store" };
-		captions.Captions = new GameObject[tips.Length];
-		for (int i = 0; i < tips.Length; i++)
-			captions.Captions[i] = Kit.Label("Caption" + (i + 1), captions.gameObject, tips[i]).gameObject;
+		captions.Captions = new GameObject[4];
+		for (int i = 0; i < 4; i++)
+			captions.Captions[i] = Kit.Label("Caption" + (i + 1), captions.gameObject).gameObject;
 
 		// Settings (over the main menu, whose three big buttons it hides), credits.
 		Kit.Toggle<MusicScript>(settings, "Music", (s, off, on) => { s.MusicDisable = off; s.MusicEnable = on; });
@@ -109,7 +108,6 @@ public static class MenuScene
 		cancel.PlayButton = play.gameObject;
 		cancel.SettingsButton = settingsButton.gameObject;
 		cancel.CartButton = cart.gameObject;
-		Kit.Label("CreditsText", credits, "Archer Diaries by Zennera");
 		CloseButtonCredits closeCredits = Kit.Button<CloseButtonCredits>("BackButton", credits);
 		closeCredits.toClose = credits;
 		closeCredits.toOpen = mainMenu;
