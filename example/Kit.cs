@@ -55,7 +55,7 @@ static class Kit
 	// Per bow (index 0 is bow 1): stars and coin prices to unlock it, its zoom steps above the
 	// seeded zoom (14/20/25/25/30/40; 20 is 2x ... 30 6x ... 37 12x ... 45 16x) and their gem prices.
 	public static readonly int[] StarsForBows = { 0, 15, 35, 60, 85, 110 };
-	public static readonly int[] BowPrices = { 0, 1500, 3000, 6000, 10000, 15000 };
+	static readonly int[] BowPrices = { 0, 1500, 3000, 6000, 10000, 15000 };
 	static readonly int[][] Zooms = { new[] { 20 }, new[] { 25 }, new[] { 30, 35 }, new[] { 36 }, new[] { 37, 40 }, new[] { 45 } };
 	static readonly int[][] ZoomPrices = { new[] { 2 }, new[] { 3 }, new[] { 4, 6 }, new[] { 8 }, new[] { 10, 12 }, new[] { 15 } };
 
@@ -108,7 +108,7 @@ static class Kit
 	}
 
 	// Sets a public field by name (such as the six per-bow tables of WeaponUpgrades).
-	public static void SetField(object target, string field, object value)
+	static void SetField(object target, string field, object value)
 	{
 		target.GetType().GetField(field, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).SetValue(target, value);
 	}
