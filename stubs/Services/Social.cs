@@ -1,7 +1,7 @@
 // Stands in for the engine's Social API (UnityEngine.Social and the UnityEngine.SocialPlatforms
 // namespaces). A plain stand-in: there is no social service here. Social hands every call to the
-// active platform, which PlayGamesPlatform.Activate sets; until then a platform with nobody signed
-// in answers the same way (sign-in and reports answer false).
+// active platform, which PlayGamesPlatform.Activate sets; until then a Play Games platform that
+// was not activated answers the same way (sign-in and reports answer false).
 using System;
 using UnityEngine.SocialPlatforms;
 
@@ -15,7 +15,7 @@ namespace UnityEngine
 		{
 			get {
 				if (active == null)
-					active = new NoPlatform ();
+					active = new GooglePlayGames.PlayGamesPlatform ();
 				return active;
 			}
 			set { active = value; }
@@ -50,45 +50,6 @@ namespace UnityEngine
 		public static void ShowLeaderboardUI ()
 		{
 			Active.ShowLeaderboardUI ();
-		}
-
-		class NoPlatform : ISocialPlatform, ILocalUser
-		{
-			public ILocalUser localUser
-			{
-				get { return this; }
-			}
-
-			public void Authenticate (Action<bool> callback)
-			{
-				Answer (callback);
-			}
-
-			public void ReportScore (long score, string board, Action<bool> callback)
-			{
-				Answer (callback);
-			}
-
-			public void ReportProgress (string achievementID, double progress, Action<bool> callback)
-			{
-				Answer (callback);
-			}
-
-			public void ShowAchievementsUI ()
-			{
-				Debug.Log ("Social: no achievements to show, nobody is signed in");
-			}
-
-			public void ShowLeaderboardUI ()
-			{
-				Debug.Log ("Social: no leaderboard to show, nobody is signed in");
-			}
-
-			static void Answer (Action<bool> callback)
-			{
-				if (callback != null)
-					callback (false);
-			}
 		}
 	}
 }
