@@ -201,8 +201,7 @@ public static class CityScene
 		SettingsGamePlay settingsButton = Kit.Button<SettingsGamePlay>("SettingsButton", pauseMenu);
 		settingsButton.toOpen = settings;
 		settingsButton.toClose = pauseMenu;
-		Kit.Toggle<MusicScript>(settings, "Music", (s, off, on) => { s.MusicDisable = off; s.MusicEnable = on; });
-		Kit.Toggle<SfxScript>(settings, "Sfx", (s, off, on) => { s.SfxDisable = off; s.SfxEnable = on; });
+		Kit.SoundToggles(settings);
 		CancelButtonGamePlay cancel = Kit.Button<CancelButtonGamePlay>("CancelButton", settings);
 		cancel.toOpen = pauseMenu;
 		cancel.toClose = settings;

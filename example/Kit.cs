@@ -95,9 +95,16 @@ static class Kit
 		return skill;
 	}
 
+	// The music and sound toggles of a settings panel (menu and cities alike).
+	public static void SoundToggles(GameObject settings)
+	{
+		Toggle<MusicScript>(settings, "Music", (s, off, on) => { s.MusicDisable = off; s.MusicEnable = on; });
+		Toggle<SfxScript>(settings, "Sfx", (s, off, on) => { s.SfxDisable = off; s.SfxEnable = on; });
+	}
+
 	// A pair of toggle buttons (NameDisableButton shown while off, NameEnableButton while on),
 	// each with the script T that swaps them, wired by wire(script, off, on).
-	public static void Toggle<T>(GameObject parent, string name, System.Action<T, GameObject, GameObject> wire) where T : Component, new()
+	static void Toggle<T>(GameObject parent, string name, System.Action<T, GameObject, GameObject> wire) where T : Component, new()
 	{
 		T off = Button<T>(name + "DisableButton", parent);
 		T on = Button<T>(name + "EnableButton", parent);

@@ -96,8 +96,7 @@ public static class MenuScene
 			captions.Captions[i] = Kit.Label("Caption" + (i + 1), captions.gameObject).gameObject;
 
 		// Settings (over the main menu, whose three big buttons it hides), credits.
-		Kit.Toggle<MusicScript>(settings, "Music", (s, off, on) => { s.MusicDisable = off; s.MusicEnable = on; });
-		Kit.Toggle<SfxScript>(settings, "Sfx", (s, off, on) => { s.SfxDisable = off; s.SfxEnable = on; });
+		Kit.SoundToggles(settings);
 		CreditButtonScript creditsButton = Kit.Button<CreditButtonScript>("CreditsButton", settings);
 		creditsButton.GoTo = credits;
 		creditsButton.From = mainMenu;
