@@ -8,8 +8,8 @@ public class FaceBookSharing : MonoBehaviour {
 
 	void OnEnable()
 	{
-		// The same store page that RateusScript opens by its market:// id.
-		Application.OpenURL("https://www.facebook.com/sharer/sharer.php?u=https://play.google.com/store/apps/details?id=com.zennera.archerdiaries");
+		// The store page of the running app, by its bundle id.
+		Application.OpenURL("https://www.facebook.com/sharer/sharer.php?u=https://play.google.com/store/apps/details?id=" + Application.bundleIdentifier);
 		enabled = false;
 	}
 }

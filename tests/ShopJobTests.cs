@@ -159,7 +159,7 @@ public class ShopJobTests : GameTest
 		string rate = Output (() => Click ("RateUsButton"));
 		Assert.StartsWith ("OpenURL: market://details?id=", rate);
 		string share = Output (() => Click ("FacebookButton", "FacebookButton"));
-		string page = "OpenURL: https://www.facebook.com/sharer/sharer.php?u=https://play.google.com/store/apps/details?id=" + rate.Split ('\n') [0].Split ('=') [1].Trim ();
+		string page = "OpenURL: https://www.facebook.com/sharer/sharer.php?u=https://play.google.com/store/apps/details?id=" + Application.bundleIdentifier;
 		Assert.Equal (2, share.Split ('\n').Count (line => line.Trim () == page));
 		Assert.False (Find ("FacebookButton").GetComponent<FaceBookSharing> ().enabled);
 	}

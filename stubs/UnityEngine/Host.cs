@@ -440,6 +440,8 @@ namespace UnityEngine
 	{
 		public static int loadedLevel { get; internal set; }
 		public static string loadedLevelName { get; internal set; }
+		/// <summary>The engine reads it from the build's player settings, which this project does not hold: a neutral placeholder.</summary>
+		public static string bundleIdentifier { get { return "com.example.game"; } }
 
 		/// <summary>Like the engine, the scene changes at the end of the frame.</summary>
 		public static void LoadLevel (int index) { Host.RequestLoad (index); }
