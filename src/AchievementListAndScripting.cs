@@ -59,6 +59,7 @@ public class AchievementListAndScripting : MonoBehaviour
 			});
 		} else if (PlayerPrefs.GetInt ("Level", 0) == 63 && PlayerPrefs.GetInt ("21Dubai", 0) == 0) {
 			PlayerPrefs.SetInt ("21Dubai", 1);
+			PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins", 0) + 50000);
 			Social.ReportProgress ("ACHIEVEMENT_ID_21_DUBAI", 100.0, delegate(bool success) {
 				Social.ShowAchievementsUI ();
 			});

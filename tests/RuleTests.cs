@@ -133,6 +133,7 @@ public class RuleTests : GameTest
 	[InlineData ("Level", 32, "11Paris", 7500, 0)]
 	[InlineData ("Level", 42, "21Paris", 10000, 0)]
 	[InlineData ("Level", 53, "11Dubai", 25000, 0)]
+	[InlineData ("Level", 63, "21Dubai", 50000, 0)]
 	[InlineData ("TotalBullsEye", 1, "BullsEye", 100, 0)]
 	[InlineData ("TotalBullsEye", 25, "25BullsEye", 250, 0)]
 	[InlineData ("TotalBullsEye", 50, "50BullsEye", 500, 0)]
