@@ -3036,15 +3036,15 @@ public class PlaySelectedLevel : MonoBehaviour {
 			else if (InitialPlayerPrefs.SelectedStage==2)
 			{
 				
-				// Slot 20 in stage 2 accepts bow 6 in place of bow 5, and falls back to bow 4.
-				if(WeaponPurchaseCode.isWeaponPurchased(6))
+				// Like slots 14 to 19, slot 20 in stage 2 takes bow 5 and falls back to bow 4.
+				if(WeaponPurchaseCode.isWeaponPurchased(5))
 				{
 					InitialPlayerPrefs.Level="Level41";
 					InitialPlayerPrefs.CurrentPlayingLevel=41;
-					RangeValue=WeaponUpgardesScript.GetRange(6);
-					StabilityValue=WeaponUpgardesScript.GetStability(6);
-					ZoomValue=WeaponUpgardesScript.GetZoom(6);
-					BowNumber=6;
+					RangeValue=WeaponUpgardesScript.GetRange(5);
+					StabilityValue=WeaponUpgardesScript.GetStability(5);
+					ZoomValue=WeaponUpgardesScript.GetZoom(5);
+					BowNumber=5;
 					SwipeDetection.OnStartUp=false;
 					InitialPlayerPrefs.RefreshMission=false;
 					

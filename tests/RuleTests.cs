@@ -45,6 +45,7 @@ public class RuleTests : GameTest
 	[InlineData ("Venice", 7, "1WeaponZoom", 20, null, null)]
 	[InlineData ("Paris", 11, "Level", 63, "You Need To Unlock Another Bow", "ALPHA")]
 	[InlineData ("Paris", 2, "3WeaponUnlock", 1, "Upgrade Scope To Minimum ", "6x")]
+	[InlineData ("Paris", 20, "5WeaponUnlock", 1, null, null)]
 	public void LevelButtonsOpenTheBriefingOnlyWithTheRequiredBow (string city, int slot, string key, int value, string message, string numerics)
 	{
 		Seed ("Level", 63, "Stage2", 1, "Stage3", 1, key, value);
