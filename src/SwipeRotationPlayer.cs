@@ -7,7 +7,7 @@ using UnityEngine;
 public class SwipeRotationPlayer : TouchLogic
 {
 	public Transform player;
-	public static float rotateSpeed = 10;
+	public static float rotateSpeed = 3.2f;
 	public int invertPitch = 1;
 	public float minX = -25f;
 	public float maxX = 25f;
@@ -35,8 +35,9 @@ public class SwipeRotationPlayer : TouchLogic
 	void Start()
 	{
 		oRotation = player.eulerAngles;
-		pitch = oRotation.x;
-		yaw = oRotation.y;
+		// eulerAngles reads 0..360, so a slightly negative start angle is turned back from about 350.
+		pitch = oRotation.x > 180 ? oRotation.x - 360 : oRotation.x;
+		yaw = oRotation.y > 180 ? oRotation.y - 360 : oRotation.y;
 		// Stability divided by 100 picks the sway: 5 gives 0.15, 10 gives 0.08, 15 gives 0.04 and
 		// 20 gives 0. Any other value keeps value/100.
 		float temp = PlaySelectedLevel.StabilityValue;
@@ -75,14 +76,14 @@ public class SwipeRotationPlayer : TouchLogic
 
 	public void OnTouchMovedAnywhere()
 	{
-		// Sensitivity grows exponentially with rotateSpeed, which rises by 0.02 per move and drops
-		// to 3.2 on a stationary touch. At 3.2, Exp is about 24.5, so a 10 px delta at 60 fps
-		// turns about 1.36 degrees. rotateSpeed is static and starts at 10, so Exp is about 22026
-		// until the first stationary touch. invertPitch multiplies both axes.
+		// Sensitivity grows exponentially with rotateSpeed, which starts at 3.2, rises by 0.02 per
+		// move up to 4.2 and drops back to 3.2 on a stationary touch. At 3.2, Exp is about 24.5, so
+		// a 10 px delta at 60 fps turns about 1.36 degrees; a long drag turns at most e (about 2.7)
+		// times as fast. invertPitch inverts the vertical axis only.
 		pitch += Input.GetTouch(touch2Watch).deltaPosition.y * Mathf.Exp(rotateSpeed) * invertPitch * Time.deltaTime /3;
-		yaw -= Input.GetTouch(touch2Watch).deltaPosition.x * Mathf.Exp(rotateSpeed) * invertPitch * Time.deltaTime /3;
+		yaw -= Input.GetTouch(touch2Watch).deltaPosition.x * Mathf.Exp(rotateSpeed) * Time.deltaTime /3;
 		
-		rotateSpeed += 0.02f;
+		rotateSpeed = Mathf.Min(rotateSpeed + 0.02f, 4.2f);
 		Debug.Log(rotateSpeed);
 
 		pitch = Mathf.Clamp(pitch, minY, maxY); 

@@ -166,6 +166,7 @@ namespace UnityEngine
 		public static float Sin (float f) { return (float)Math.Sin (f); }
 		public static float Cos (float f) { return (float)Math.Cos (f); }
 		public static float Max (float a, float b) { return a > b ? a : b; }
+		public static float Min (float a, float b) { return a < b ? a : b; }
 		public static float Lerp (float a, float b, float t) { return a + (b - a) * Clamp (t, 0f, 1f); }
 
 		// Gradient noise on a lattice of pseudo-random gradients; 0.5 on every lattice point, within 0..1.
