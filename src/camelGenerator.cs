@@ -28,13 +28,12 @@ public class camelGenerator : MonoBehaviour {
 				// The integer overload excludes 8, so Camels and CamelHighLighter each need at
 				// least 8 entries.
 				int RandomCamel = Random.Range(0,8);
-				Instantiate(Camels[RandomCamel]);
+				GameObject camel = (GameObject)Instantiate(Camels[RandomCamel]);
 
 
 
-				// This sets the speed on the prefab in the array, not on the instance just
-				// created, so it affects later spawns from that prefab.
-				Camels[RandomCamel].animation["walk"].speed = Random.Range(0.0f,5.0f);
+				// The random walking speed goes to the camel just spawned, not to its prefab.
+				camel.animation["walk"].speed = Random.Range(0.0f,5.0f);
 				// The integer overload gives 0 or 1, giving even odds of the highlighter being
 				// shown.
 				int Opitcal = Random.Range (0,2);
@@ -56,11 +55,11 @@ public class camelGenerator : MonoBehaviour {
 			if(MissionScript.TargetsLeft(MissionScript.Target2,MissionScript.Target2.TargetHits)>0)
 			{
 				int RandomCamel = Random.Range(0,8);
-				Instantiate(Camels[RandomCamel]);
+				GameObject camel = (GameObject)Instantiate(Camels[RandomCamel]);
 
 				
 				
-				Camels[RandomCamel].animation["walk"].speed = Random.Range(0.0f,5.0f);
+				camel.animation["walk"].speed = Random.Range(0.0f,5.0f);
 				int Opitcal = Random.Range (0,2);
 				
 				if(Opitcal == 0)
@@ -79,11 +78,11 @@ public class camelGenerator : MonoBehaviour {
 			if(MissionScript.TargetsLeft(MissionScript.Target3,MissionScript.Target3.TargetHits)>0)
 			{
 				int RandomCamel = Random.Range(0,8);
-				Instantiate(Camels[RandomCamel]);
+				GameObject camel = (GameObject)Instantiate(Camels[RandomCamel]);
 
 				
 				
-				Camels[RandomCamel].animation["walk"].speed = Random.Range(0.0f,5.0f);
+				camel.animation["walk"].speed = Random.Range(0.0f,5.0f);
 				int Opitcal = Random.Range (0,2);
 				
 				if(Opitcal == 0)
@@ -104,8 +103,8 @@ public class camelGenerator : MonoBehaviour {
 		{
 
 			int RandomCamel = Random.Range(0,8);
-				Instantiate(Camels[RandomCamel]);
-			Camels[RandomCamel].animation["walk"].speed = Random.Range(0.0f,5.0f);
+				GameObject camel = (GameObject)Instantiate(Camels[RandomCamel]);
+			camel.animation["walk"].speed = Random.Range(0.0f,5.0f);
 					CamelHighLighter[RandomCamel].GetComponent<SpriteRenderer>().enabled = false;
 
 		}

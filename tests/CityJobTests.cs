@@ -166,11 +166,15 @@ public class CityJobTests : GameTest
 		GameObject[] came = movers ();
 		Assert.Equal (count, came.Length);
 		float x = came [0].transform.position.x;
+		float pace = city == "Dubai" ? came [0].animation ["walk"].speed : 1f;
 		Wait (1);
-		Assert.Equal (speed, came [0].transform.position.x - x, 0.01f);
+		Assert.Equal (speed * pace, came [0].transform.position.x - x, 0.01f);
 		Wait (25);
-		if (city == "Dubai")
-			Assert.Equal ("TTTTTTTF", string.Concat (Find ("CamelGenerator").GetComponent<camelGenerator> ().CamelHighLighter.Select (h => h.GetComponent<SpriteRenderer> ().enabled ? "T" : "F")));
+		if (city == "Dubai") {
+			camelGenerator camels = Find ("CamelGenerator").GetComponent<camelGenerator> ();
+			Assert.All (camels.Camels, camel => Assert.Equal (1f, camel.animation ["walk"].speed));
+			Assert.Equal ("TTTTTTTF", string.Concat (camels.CamelHighLighter.Select (h => h.GetComponent<SpriteRenderer> ().enabled ? "T" : "F")));
+		}
 		else
 			Assert.All (came, o => Assert.True (o == null));
 	}
