@@ -191,7 +191,7 @@ public static class MenuScene
 		string[] packs = { "10CoinCash", "22CoinCash", "35CoinCash", "50CoinCash", "20GemCash", "50GemCash", "100GemCash", "200GemCash" };
 		string[] videos = { "10Videos10Coins", "20Videos22Coins", "25Videos35Coins", "30Videos50Coins", "10Videos20Gems", "20Videos50Gems", "25Videos100Gems", "30Videos200Gems" };
 		string[] counters = { "10VideoCoins", "20VideoCoins", "25VideoCoins", "30VideoCoins", "10VideoGems", "20VideoGems", "25VideoGems", "30VideoGems" };
-		int[] targets = { 250, 500, 750, 1000, 250, 80, 750, 1000 };
+		int[] targets = { 250, 500, 750, 1000, 250, 500, 750, 1000 };
 		UILabel[] videoLabels = new UILabel[8];
 		for (int i = 0; i < 8; i++)
 		{

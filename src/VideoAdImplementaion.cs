@@ -9,9 +9,10 @@ using UnityEngine.Advertisements;
 public class VideoAdImplementaion : MonoBehaviour
 {
 	/// <summary>
-	/// Written only by the ad show result callback and read by AdFunc.
+	/// Cleared by each click and written by the ad show result callback; AdFunc reads it, and
+	/// null means the video has not reported yet.
 	/// </summary>
-	ShowResult Result;
+	ShowResult? Result;
 	public UILabel VideoLabelCoins1, VideoLabelCoins2, VideoLabelCoins3, VideoLabelCoins4;
 	public UILabel VideoLabelGems1, VideoLabelGems2, VideoLabelGems3, VideoLabelGems4;
 	public GameObject NoVideoAvailable;
@@ -44,10 +45,11 @@ public class VideoAdImplementaion : MonoBehaviour
 			{
 				Result = result;
 			};
+			Result = null;
 			Advertisement.Show("rewardedVideoZone", options);
 
 			// The result callback may not have fired yet, so AdFunc polls once per second until
-			// Result is Finished.
+			// Result is reported.
 			StartCoroutine(AdFunc(1f));
 		}
 		
@@ -60,9 +62,9 @@ public class VideoAdImplementaion : MonoBehaviour
 
 	/// <summary>
 	/// Counts one finished view for the button named by transform.name. When the count reaches that
-	/// button's target, it credits the reward and restarts the count at 0. If Result is not
-	/// Finished, it waits 1 s and starts a fresh copy of itself, so polling continues until a view
-	/// finishes.
+	/// button's target, it credits the reward and restarts the count at 0. While no result is
+	/// reported, it waits 1 s and starts a fresh copy of itself; a skipped or failed view ends the
+	/// polling with nothing credited.
 	/// </summary>
 	IEnumerator AdFunc(float waittime)
 	{
@@ -208,7 +210,7 @@ public class VideoAdImplementaion : MonoBehaviour
 				// The gem buttons follow the same pattern, crediting TotalGems and the current
 				// stage's gem key instead of coins.
 				PlayerPrefs.SetInt("10VideoGems", PlayerPrefs.GetInt("10VideoGems") + 1);
-				VideoLabelGems1.text = PlayerPrefs.GetInt("10VideoGems") + "/ 30";
+				VideoLabelGems1.text = PlayerPrefs.GetInt("10VideoGems") + "/ 250";
 
 				if (PlayerPrefs.GetInt("10VideoGems") >= 250)
 				{
@@ -238,7 +240,7 @@ public class VideoAdImplementaion : MonoBehaviour
 			else if (transform.name == "20Videos50Gems")
 			{
 				PlayerPrefs.SetInt("20VideoGems", PlayerPrefs.GetInt("20VideoGems") + 1);
-				VideoLabelGems2.text = PlayerPrefs.GetInt("20VideoGems") + "/ 80";
+				VideoLabelGems2.text = PlayerPrefs.GetInt("20VideoGems") + "/ 500";
 
 				if (PlayerPrefs.GetInt("20VideoGems") >= 500)
 				{
@@ -261,7 +263,7 @@ public class VideoAdImplementaion : MonoBehaviour
 					}
 
 					PlayerPrefs.SetInt("20VideoGems", 0);
-					VideoLabelGems2.text = "0 / 80";
+					VideoLabelGems2.text = "0 / 500";
 				}
 
 			}
@@ -269,7 +271,7 @@ public class VideoAdImplementaion : MonoBehaviour
 			else if (transform.name == "25Videos100Gems")
 			{
 				PlayerPrefs.SetInt("25VideoGems", PlayerPrefs.GetInt("25VideoGems") + 1);
-				VideoLabelGems3.text = PlayerPrefs.GetInt("25VideoGems") + "/ 150";
+				VideoLabelGems3.text = PlayerPrefs.GetInt("25VideoGems") + "/ 750";
 
 				if (PlayerPrefs.GetInt("25VideoGems") >= 750)
 				{
@@ -300,7 +302,7 @@ public class VideoAdImplementaion : MonoBehaviour
 			else if (transform.name == "30Videos200Gems")
 			{
 				PlayerPrefs.SetInt("30VideoGems", PlayerPrefs.GetInt("30VideoGems") + 1);
-				VideoLabelGems4.text = PlayerPrefs.GetInt("30VideoGems") + "/ 250";
+				VideoLabelGems4.text = PlayerPrefs.GetInt("30VideoGems") + "/ 1000";
 
 				if (PlayerPrefs.GetInt("30VideoGems") >= 1000)
 				{
@@ -329,7 +331,7 @@ public class VideoAdImplementaion : MonoBehaviour
 			}
 		}
 
-		else
+		else if (Result == null)
 		{
 			// Re-checks after 1 s of scaled time by starting a new coroutine rather than looping
 			// in this one.

@@ -68,6 +68,21 @@ public class ShopJobTests : GameTest
 		Assert.Equal (100500, Pref ("TotalCoins"));
 		Assert.Equal (venice + 100000, Pref ("VeniceCoins"));
 		Assert.False (Shown ("NoVideoAvailable"));
+
+		// Only a view that finishes counts: skipped ones stop waiting, a later one counts once.
+		Advertisement.SetResultForTests (ShowResult.Skipped);
+		Click ("10Videos10Coins", "10Videos10Coins", "10Videos10Coins");
+		Advertisement.SetResultForTests (ShowResult.Finished);
+		Click ("10Videos10Coins");
+		Wait (2);
+		Assert.Equal (1, Pref ("10VideoCoins"));
+		Advertisement.SetResultForTests (null);
+		Click ("10Videos10Coins");
+		Assert.Equal (1, Pref ("10VideoCoins"));
+
+		Advertisement.SetResultForTests (ShowResult.Finished);
+		Click ("BackButton", "AddGemButton", "10Videos20Gems", "20Videos50Gems", "25Videos100Gems", "30Videos200Gems");
+		Assert.Equal (new[] { "1/ 250", "1/ 500", "1/ 750", "1/ 1000" }, new[] { "VideoGems1", "VideoGems2", "VideoGems3", "VideoGems4" }.Select (Text));
 	}
 
 	[Fact]

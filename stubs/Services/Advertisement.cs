@@ -1,6 +1,7 @@
 // Stands in for Unity Ads (UnityEngine.Advertisements). A plain stand-in: there is no ad network
 // here. Once initialized every zone is ready; Show prints the zone and reports the ad as watched to
-// its end (ShowResult.Finished) through the options' resultCallback.
+// its end (ShowResult.Finished) through the options' resultCallback, unless a test's own call has
+// set another result.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -21,6 +22,7 @@ namespace UnityEngine.Advertisements
 	public static class Advertisement
 	{
 		static bool initialized;
+		static ShowResult? resultForTests = ShowResult.Finished;
 
 		public static bool allowPrecache { get; set; }
 
@@ -29,6 +31,7 @@ namespace UnityEngine.Advertisements
 		{
 			initialized = false;
 			allowPrecache = false;
+			resultForTests = ShowResult.Finished;
 		}
 
 		public static void Initialize (string appId, bool testMode)
@@ -41,11 +44,17 @@ namespace UnityEngine.Advertisements
 			return initialized;
 		}
 
+		/// <summary>What the next shows report; null: the video is still playing and reports nothing.</summary>
+		public static void SetResultForTests (ShowResult? result)
+		{
+			resultForTests = result;
+		}
+
 		public static void Show (string zoneId, ShowOptions options)
 		{
-			Debug.Log ("Unity Ads: showing zone " + zoneId + " (no ad network here: watched to its end)");
-			if (options != null && options.resultCallback != null)
-				options.resultCallback (ShowResult.Finished);
+			Debug.Log ("Unity Ads: showing zone " + zoneId + " (no ad network here: " + (resultForTests == null ? "still playing" : resultForTests.ToString ()) + ")");
+			if (options != null && options.resultCallback != null && resultForTests != null)
+				options.resultCallback (resultForTests.Value);
 		}
 	}
 }
