@@ -122,7 +122,7 @@ public class LevelJustPlayed : MonoBehaviour {
 		
 		
 // LEVEL CLEARED OR NOT--------------------------
-		if(PlayerPrefs.GetInt("Level")>=InitialPlayerPrefs.CurrentPlayingLevel+1)
+		if(PlayerPrefs.GetInt("Level")>=InitialPlayerPrefs.CurrentPlayingLevel+1 && InitialPlayerPrefs.CoinsInTheLastPlay != 0)
 		{
 			LevelClearedOrNot.SetActive(true);
 		}
@@ -198,8 +198,7 @@ public class LevelJustPlayed : MonoBehaviour {
 	void Update () 
 	{
 		
-	    	// Counts up 100 per frame. The last shown value is the highest multiple of 100 not
-	    	// above the target, so the exact total may not be shown.
+	    	// Counts up 100 per frame, then shows the exact total.
 	    	if(score<= InitialPlayerPrefs.ScoresInTheLastPlay)
 	   		{
 	    		ScoresGet.text = score.ToString();
@@ -209,17 +208,22 @@ public class LevelJustPlayed : MonoBehaviour {
 			}	
 			else
 			{
+			    ScoresGet.text = InitialPlayerPrefs.ScoresInTheLastPlay.ToString();
 			    ScoreSound.enabled = false;
 			}
 		
 		
 		
-   		// Counts up 25 per frame, with the same rounding.
+   		// Counts up 25 per frame, then shows the exact total.
    		if(coins <= InitialPlayerPrefs.CoinsInTheLastPlay)
    		{
     		CoinsGet.text = coins.ToString();
 			coins = coins + 25;
 	   	}	
+		else
+		{
+			CoinsGet.text = InitialPlayerPrefs.CoinsInTheLastPlay.ToString();
+		}
 		
 	   // Holding the mouse or a touch jumps to the totals; the counters then show them on the next
 	   // frame.

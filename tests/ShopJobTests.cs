@@ -127,6 +127,17 @@ public class ShopJobTests : GameTest
 		Wait (2);
 		Assert.Equal ("6000 300", Text ("ScoreGot") + " " + Text ("CoinsGot"));
 		Assert.Contains ("Play Games: score 6000 for YOUR_LEADERBOARD_ID", report);
+
+		// Totals off the counters' steps still end on the exact figures.
+		Click ("ReplayButton");
+		Wait (1);
+		Mission mission = GameObject.FindGameObjectWithTag ("MissionController").GetComponent<Mission> ();
+		mission.Scores = 6050;
+		mission.MaximumPrizeMoneyForLevel = 1010;
+		foreach (Mission.TargetClass target in new[] { mission.Target1, mission.Target2, mission.Target3 })
+			target.TargetHits = target.NoOfTargets;
+		Wait (5);
+		Assert.Equal ("6050 252", Text ("ScoreGot") + " " + Text ("CoinsGot"));
 	}
 
 	[Fact]
