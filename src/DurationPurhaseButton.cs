@@ -55,8 +55,8 @@ public UILabel TimePurchasePrice;
 	
 	void OnClick()
 	{
-		// Only an exact 300 hides the controls here; a purchase can still run in the same click.
-		if(PlayerPrefs.GetInt("TotalTime")==300)
+		// At 300 or more the controls are hidden and nothing is bought.
+		if(PlayerPrefs.GetInt("TotalTime")>=300)
 		{
 			DurationButton.SetActive(false);
 			DurationPriceLabel.SetActive(false);
@@ -64,7 +64,7 @@ public UILabel TimePurchasePrice;
 			
 		}
 		
-		if(PlayerPrefs.GetInt("TotalGems")>=PlayerPrefs.GetInt("TimeUpgradePrice"))
+		else if(PlayerPrefs.GetInt("TotalGems")>=PlayerPrefs.GetInt("TimeUpgradePrice"))
 		{
 			// Time is added before the stage checks, so it is granted even when no stage branch
 			// deducts gems.
