@@ -173,7 +173,10 @@ public class ArrowPhysics : MonoBehaviour
 			// Creates an anchor object at the impact point with the root's rotation. While hasHit
 			// is set, FixedUpdate copies its position and rotation every step so the arrow stays
 			// put.
-			GameObject ArrowDirection =(GameObject)Instantiate(new GameObject(),transform.position,transform.root.rotation);
+			// The template is destroyed once copied, so no empty object is left per hit.
+			GameObject ArrowTemplate =new GameObject();
+			GameObject ArrowDirection =(GameObject)Instantiate(ArrowTemplate,transform.position,transform.root.rotation);
+			Destroy(ArrowTemplate);
             follow =ArrowDirection;				
 			hasHit = true;
 			// Parenting to the board and making the rigidbody kinematic stops any physics push, so
