@@ -108,6 +108,7 @@ public class SwipeDetection : MonoBehaviour {
 			// Re-runs the lock check so a bow that has just been bought switches straight to the
 			// unlocked layout.
 			UnlockedOrLockedBowFunction();
+			UpdateRangeStabilityZoom();
 			if(WeaponController.isCoinReq==true)
 			{
 				PurchaseGui.SetActive(true);
@@ -380,7 +381,11 @@ public class SwipeDetection : MonoBehaviour {
 			Debug.Log ("false");
 		}
 		
-		PlayerPrefs.SetInt("UpgradeCount",PlayerPrefs.GetInt("UpgradeCount") +1);
+		// Range still holds the value before the purchase, so only an upgrade that was bought counts.
+		if(WeaponUpgradeScript.GetRange(WeaponNumber) != Range)
+		{
+			PlayerPrefs.SetInt("UpgradeCount",PlayerPrefs.GetInt("UpgradeCount") +1);
+		}
 		Range = WeaponUpgradeScript.GetRange(WeaponNumber);
 		
 		int MaxRange = WeaponUpgradeScript.GetMaxRange(WeaponNumber);
