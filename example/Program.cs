@@ -34,7 +34,8 @@ public static class Game
 
 	static readonly Vector2 fieldCentre = new Vector2 (480, 320);
 
-	static void Touch (TouchPhase phase, Vector2 position, Vector2 delta)
+	/// <summary>One frame with one finger on the screen in that phase.</summary>
+	public static void Touch (TouchPhase phase, Vector2 position, Vector2 delta)
 	{
 		Input.SetTouches (new Touch { fingerId = 0, phase = phase, position = position, deltaPosition = delta });
 		Host.Frame ();

@@ -9,12 +9,6 @@ public class CityJobTests : GameTest
 {
 	static int Count (string text, string part) { return Regex.Matches (text, Regex.Escape (part)).Count; }
 
-	static void Touch (TouchPhase phase, float dx)
-	{
-		Input.SetTouches (new Touch { phase = phase, position = new Vector2 (480, 320), deltaPosition = new Vector2 (dx, 0) });
-		Host.Frame ();
-	}
-
 	[Theory]
 	[InlineData ("Venice", "Paris", "3WeaponUnlock", 21, 60000, 1500)]
 	[InlineData ("Paris", "Dubai", "6WeaponUnlock", 42, 138000, 3450)]
@@ -83,8 +77,8 @@ public class CityJobTests : GameTest
 		PlayLevel ("Venice", 1);
 		Transform player = Find ("Player").transform;
 		// A first drag with no still frame turns at the base speed.
-		Touch (TouchPhase.Began, 0);
-		Touch (TouchPhase.Moved, 10);
+		Game.Touch (TouchPhase.Began, Vector2.zero, Vector2.zero);
+		Game.Touch (TouchPhase.Moved, Vector2.zero, new Vector2 (10, 0));
 		float turn = 10 * Mathf.Exp (3.2f) * 0.02f / 3;
 		Assert.Equal (360 - turn, player.eulerAngles.y, 0.1f);
 		Input.SetTouches ();
@@ -94,10 +88,10 @@ public class CityJobTests : GameTest
 		Assert.Equal (335f, player.eulerAngles.x, 0.1f);
 		Assert.Equal (335f, player.eulerAngles.y, 0.1f);
 		// A long slow drag turns at most e times as fast.
-		Touch (TouchPhase.Began, 0);
+		Game.Touch (TouchPhase.Began, Vector2.zero, Vector2.zero);
 		for (int i = 0; i < 200; i++)
-			Touch (TouchPhase.Moved, 1);
-		Touch (TouchPhase.Moved, -3);
+			Game.Touch (TouchPhase.Moved, Vector2.zero, Vector2.right);
+		Game.Touch (TouchPhase.Moved, Vector2.zero, new Vector2 (-3, 0));
 		Assert.Equal (335 + 3 * Mathf.Exp (4.2f) * 0.02f / 3, player.eulerAngles.y, 0.1f);
 		Input.SetTouches ();
 		Wait (1);

@@ -45,6 +45,17 @@ public abstract class GameTest : IDisposable
 	protected static float Fill (string name) { return Find (name).GetComponent<UISprite> ().fillAmount; }
 	protected static int Pref (string key) { return PlayerPrefs.GetInt (key); }
 	protected static void Wait (float seconds) { Host.Run (seconds); }
+	protected static Mission Mission () { return GameObject.FindGameObjectWithTag ("MissionController").GetComponent<Mission> (); }
+
+	/// <summary>The city's mission, its first count targets hit in full.</summary>
+	protected static Mission HitTargets (int count)
+	{
+		Mission m = Mission ();
+		Mission.TargetClass[] targets = { m.Target1, m.Target2, m.Target3 };
+		for (int i = 0; i < count; i++)
+			targets [i].TargetHits = targets [i].NoOfTargets;
+		return m;
+	}
 
 	/// <summary>The saved game holds each key=value of the spec, the keys written.</summary>
 	protected static void Saved (string spec)

@@ -4,18 +4,12 @@ using Xunit;
 
 public class RuleTests : GameTest
 {
-	static Mission Mission () { return GameObject.FindGameObjectWithTag ("MissionController").GetComponent<Mission> (); }
-
 	static WeaponController Weapons () { return GameObject.FindGameObjectWithTag ("WeaponController").GetComponent<WeaponController> (); }
 
 	static void PlayLevel2 (int score, int targetsHit)
 	{
 		PlayLevel ("Venice", 2);
-		Mission m = Mission ();
-		m.Scores = score;
-		Mission.TargetClass[] targets = { m.Target1, m.Target2, m.Target3 };
-		for (int i = 0; i < targetsHit; i++)
-			targets [i].TargetHits = targets [i].NoOfTargets;
+		HitTargets (targetsHit).Scores = score;
 		Wait (3);
 		Assert.Equal ("Menu", Application.loadedLevelName);
 		Click ("MainMenuButton");

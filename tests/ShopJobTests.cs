@@ -131,11 +131,9 @@ public class ShopJobTests : GameTest
 		// Totals off the counters' steps still end on the exact figures.
 		Click ("ReplayButton");
 		Wait (1);
-		Mission mission = GameObject.FindGameObjectWithTag ("MissionController").GetComponent<Mission> ();
+		Mission mission = HitTargets (3);
 		mission.Scores = 6050;
 		mission.MaximumPrizeMoneyForLevel = 1010;
-		foreach (Mission.TargetClass target in new[] { mission.Target1, mission.Target2, mission.Target3 })
-			target.TargetHits = target.NoOfTargets;
 		Wait (5);
 		Assert.Equal ("6050 252", Text ("ScoreGot") + " " + Text ("CoinsGot"));
 	}
