@@ -121,11 +121,11 @@ public class WeaponEconomy : MonoBehaviour {
 	//Score
 	public void AddInTotalScores(int Amount){
 		
-		int GetTotalScores = PlayerPrefs.GetInt ("TotalScore");
+		int CurrentAmount = PlayerPrefs.GetInt ("TotalScore");
 
-		GetTotalScores += Amount;
+		CurrentAmount += Amount;
 
-		PlayerPrefs.SetInt ("TotalScore", GetTotalScores);
+		PlayerPrefs.SetInt ("TotalScore", CurrentAmount);
 		
 
 	}
@@ -147,11 +147,11 @@ public class WeaponEconomy : MonoBehaviour {
 	}
 
 	public void AddInTotalGems(int Amount){
-		int GetTotalGems = PlayerPrefs.GetInt ("TotalGems");
+		int CurrentAmount = PlayerPrefs.GetInt ("TotalGems");
 		
-		GetTotalGems += Amount;
+		CurrentAmount += Amount;
 		
-		PlayerPrefs.SetInt ("TotalGems", GetTotalGems);
+		PlayerPrefs.SetInt ("TotalGems", CurrentAmount);
 	}
 
 	public int GetTotalGems(){
@@ -192,11 +192,11 @@ public class WeaponEconomy : MonoBehaviour {
 
 	public void AddInTotalStars(int Amount){
 		
-		int GetTotalStars = PlayerPrefs.GetInt ("TotalStars");
+		int CurrentAmount = PlayerPrefs.GetInt ("TotalStars");
 		
-		GetTotalStars += Amount;
+		CurrentAmount += Amount;
 		
-		PlayerPrefs.SetInt ("TotalStars", GetTotalStars);
+		PlayerPrefs.SetInt ("TotalStars", CurrentAmount);
 	}
 	
 	/// <summary>
