@@ -118,7 +118,7 @@ public class ArrowPhysics : MonoBehaviour
 	void OnTriggerEnter(Collider col)
 	{
 	 	// The orange colour used for all floating text from this arrow.
-	 	Color temp =new Color(1.000f,0.620f,0.000f);
+	 	Color hudTextColor =new Color(1.000f,0.620f,0.000f);
 			
 		if(col.gameObject.tag =="CarLight")
 		{					
@@ -137,7 +137,7 @@ public class ArrowPhysics : MonoBehaviour
 				{
 					MissionController.Target1.TargetHits++;
 					Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-					Hudtext.Add("Car Target Hit",temp,0f);					
+					Hudtext.Add("Car Target Hit",hudTextColor,0f);					
 					// The collider sits on a child, so the parent object is destroyed to remove
 					// the whole car target.
 					Destroy(col.gameObject.transform.parent.gameObject);
@@ -148,7 +148,7 @@ public class ArrowPhysics : MonoBehaviour
 				{
 					MissionController.Target2.TargetHits++;
 					Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-					Hudtext.Add("Car Target Hit",temp,0f);
+					Hudtext.Add("Car Target Hit",hudTextColor,0f);
 					Destroy(col.gameObject.transform.parent.gameObject);
 					Debug.Log(MissionController.TargetsLeft(MissionController.Target2,MissionController.Target2.TargetHits));
 				}
@@ -157,7 +157,7 @@ public class ArrowPhysics : MonoBehaviour
 				{
 					MissionController.Target3.TargetHits++;
 					Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-					Hudtext.Add("Car Target Hit",temp,0f);
+					Hudtext.Add("Car Target Hit",hudTextColor,0f);
 					Destroy(col.gameObject.transform.parent.gameObject);
 					Debug.Log(MissionController.TargetsLeft(MissionController.Target3,MissionController.Target3.TargetHits));
 				}				
@@ -197,8 +197,8 @@ public class ArrowPhysics : MonoBehaviour
 			if(distance > 0 && distance <=0.15f)
 			{
 			    MissionController.Scores+=1000 * SkillLevelScript.CurrentSkillLevel; 
-				Hudtext.Add("1000 x"+SkillLevelScript.CurrentSkillLevel,temp,0f);	
-				Hudtext.Add("Bullseye",temp,0f);				
+				Hudtext.Add("1000 x"+SkillLevelScript.CurrentSkillLevel,hudTextColor,0f);	
+				Hudtext.Add("Bullseye",hudTextColor,0f);				
 				// Only the innermost band adds to the lifetime bullseye count kept in PlayerPrefs.
 				PlayerPrefs.SetInt("TotalBullsEye",PlayerPrefs.GetInt("TotalBullsEye")+1);
 				
@@ -206,31 +206,31 @@ public class ArrowPhysics : MonoBehaviour
 			else if(distance > 0.15f && distance <=0.3f)
 			{
 				MissionController.Scores+=900 * SkillLevelScript.CurrentSkillLevel;
-				Hudtext.Add("900 x"+SkillLevelScript.CurrentSkillLevel,temp,0f);				
+				Hudtext.Add("900 x"+SkillLevelScript.CurrentSkillLevel,hudTextColor,0f);				
 				
 			}
 			else if(distance > 0.3f && distance <=0.5f)
 			{
 				MissionController.Scores+=800 * SkillLevelScript.CurrentSkillLevel;
-				Hudtext.Add("800 x"+SkillLevelScript.CurrentSkillLevel,temp,0f);				
+				Hudtext.Add("800 x"+SkillLevelScript.CurrentSkillLevel,hudTextColor,0f);				
 				
 			}
 			else if(distance > 0.5f && distance <=0.7f)
 			{
 				MissionController.Scores+=700 * SkillLevelScript.CurrentSkillLevel;
-				Hudtext.Add("700 x"+SkillLevelScript.CurrentSkillLevel,temp,0f);				
+				Hudtext.Add("700 x"+SkillLevelScript.CurrentSkillLevel,hudTextColor,0f);				
 				
 			}
 			else if(distance > 0.7f && distance <=1.0f)
 			{
 				MissionController.Scores+=600 * SkillLevelScript.CurrentSkillLevel;
-				Hudtext.Add("600 x"+SkillLevelScript.CurrentSkillLevel,temp,0f);				
+				Hudtext.Add("600 x"+SkillLevelScript.CurrentSkillLevel,hudTextColor,0f);				
 				
 			}
 			else if(distance > 1.0f)
 			{
 				MissionController.Scores+=500 * SkillLevelScript.CurrentSkillLevel;
-				Hudtext.Add("500 x"+SkillLevelScript.CurrentSkillLevel,temp,0f);				
+				Hudtext.Add("500 x"+SkillLevelScript.CurrentSkillLevel,hudTextColor,0f);				
 				
 			}
 			
@@ -265,7 +265,7 @@ public class ArrowPhysics : MonoBehaviour
 				// The lifetime balloon count in PlayerPrefs goes up only when a mission slot
 				// matches. Hitting a balloon that no slot names changes nothing but the sound.
 				PlayerPrefs.SetInt("TotalBalloons",PlayerPrefs.GetInt("TotalBalloons")+1);				
-				Hudtext.Add("Balloon Hit",temp,0f);				
+				Hudtext.Add("Balloon Hit",hudTextColor,0f);				
 			}
 			
 			else if(MissionController.Target2.TargetName =="Baloon")
@@ -273,7 +273,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target2.TargetHits++;				
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Balloon Hit",temp,0f);				
+				Hudtext.Add("Balloon Hit",hudTextColor,0f);				
 				PlayerPrefs.SetInt("TotalBalloons",PlayerPrefs.GetInt("TotalBalloons")+1);
 			}
 			
@@ -282,7 +282,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target3.TargetHits++;				
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Balloon Hit",temp,0f);				
+				Hudtext.Add("Balloon Hit",hudTextColor,0f);				
 				PlayerPrefs.SetInt("TotalBalloons",PlayerPrefs.GetInt("TotalBalloons")+1);
 				
 			}
@@ -300,7 +300,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target1.TargetHits++;
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Apple Hit",temp,0f);				
+				Hudtext.Add("Apple Hit",hudTextColor,0f);				
 				// The lifetime apple count likewise grows only when an apple is a current mission
 				// target.
 				PlayerPrefs.SetInt("TotalApples",PlayerPrefs.GetInt("TotalApples")+1);
@@ -311,7 +311,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target2.TargetHits++;
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Apple Hit",temp,0f);				
+				Hudtext.Add("Apple Hit",hudTextColor,0f);				
 				PlayerPrefs.SetInt("TotalApples",PlayerPrefs.GetInt("TotalApples")+1);
 			}
 			
@@ -320,7 +320,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target3.TargetHits++;
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Apple Hit",temp,0f);				
+				Hudtext.Add("Apple Hit",hudTextColor,0f);				
 				PlayerPrefs.SetInt("TotalApples",PlayerPrefs.GetInt("TotalApples")+1);
 				
 			}
@@ -341,7 +341,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;
 				MissionController.Target1.TargetHits++;				
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Lamp Hit",temp,0f);				
+				Hudtext.Add("Lamp Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target1,MissionController.Target1.TargetHits));
 				
 			}
@@ -351,7 +351,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;
 				MissionController.Target2.TargetHits++;				
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Lamp Hit",temp,0f);				
+				Hudtext.Add("Lamp Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target2,MissionController.Target2.TargetHits));
 				
 			}
@@ -361,7 +361,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;
 				MissionController.Target3.TargetHits++;				
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Lamp Hit",temp,0f);				
+				Hudtext.Add("Lamp Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target3,MissionController.Target3.TargetHits));
 			}			
 		}
@@ -376,7 +376,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;
 				MissionController.Target1.TargetHits++;
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("MailBox Hit",temp,0f);				
+				Hudtext.Add("MailBox Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target1,MissionController.Target1.TargetHits));
 				
 			}
@@ -386,7 +386,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;
 				MissionController.Target2.TargetHits++;				
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("MailBox Hit",temp,0f);				
+				Hudtext.Add("MailBox Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target2,MissionController.Target2.TargetHits));
 				
 			}
@@ -396,7 +396,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;
 				MissionController.Target3.TargetHits++;				
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("MailBox Hit",temp,0f);				
+				Hudtext.Add("MailBox Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target3,MissionController.Target3.TargetHits));
 			}			
 		}
@@ -412,7 +412,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;
 				MissionController.Target1.TargetHits++;
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Coconut Hit",temp,0f);				
+				Hudtext.Add("Coconut Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target1,MissionController.Target1.TargetHits));
 				
 			}
@@ -422,7 +422,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;
 				MissionController.Target2.TargetHits++;				
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Coconut Hit",temp,0f);				
+				Hudtext.Add("Coconut Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target2,MissionController.Target2.TargetHits));
 				
 			}
@@ -432,7 +432,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;
 				MissionController.Target3.TargetHits++;				
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Coconut Hit",temp,0f);				
+				Hudtext.Add("Coconut Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target3,MissionController.Target3.TargetHits));
 				
 			}			
@@ -449,7 +449,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target1.TargetHits++;				
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Beach Ball Hit",temp,0f);				
+				Hudtext.Add("Beach Ball Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target1,MissionController.Target1.TargetHits));
 				
 			}
@@ -459,7 +459,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target2.TargetHits++;				
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Beach Ball Hit",temp,0f);				
+				Hudtext.Add("Beach Ball Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target2,MissionController.Target2.TargetHits));
 				
 			}
@@ -469,7 +469,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target3.TargetHits++;				
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Beach Ball Hit",temp,0f);				
+				Hudtext.Add("Beach Ball Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target3,MissionController.Target3.TargetHits));
 			}			
 		}	
@@ -485,7 +485,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;				
 				MissionController.Target1.TargetHits++;				
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Camel Bell Hit",temp,0f);				
+				Hudtext.Add("Camel Bell Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target1,MissionController.Target1.TargetHits));
 				
 			}
@@ -495,7 +495,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;
 				MissionController.Target2.TargetHits++;
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Camel Bell Hit",temp,0f);				
+				Hudtext.Add("Camel Bell Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target2,MissionController.Target2.TargetHits));
 				
 			}
@@ -505,7 +505,7 @@ public class ArrowPhysics : MonoBehaviour
 				col.gameObject.GetComponentInChildren<SpriteRenderer>().enabled=false;
 				MissionController.Target3.TargetHits++;
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Camel Bell Hit",temp,0f);				
+				Hudtext.Add("Camel Bell Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target3,MissionController.Target3.TargetHits));
 			}			
 		}
@@ -522,7 +522,7 @@ public class ArrowPhysics : MonoBehaviour
 				// destroyed.
 				Destroy(col.gameObject.transform.parent.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Tennis Ball Hit",temp,0f);				
+				Hudtext.Add("Tennis Ball Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target1,MissionController.Target1.TargetHits));
 				
 			}
@@ -532,7 +532,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target2.TargetHits++;
 				Destroy(col.gameObject.transform.parent.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Tennis Ball Hit",temp,0f);				
+				Hudtext.Add("Tennis Ball Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target2,MissionController.Target2.TargetHits));
 				
 			}
@@ -542,7 +542,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target3.TargetHits++;
 				Destroy(col.gameObject.transform.parent.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Tennis Ball Hit",temp,0f);				
+				Hudtext.Add("Tennis Ball Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target3,MissionController.Target3.TargetHits));
 				
 			}			
@@ -558,7 +558,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target1.TargetHits++;				
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Bottle Hit",temp,0f);				
+				Hudtext.Add("Bottle Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target1,MissionController.Target1.TargetHits));
 				
 			}
@@ -569,7 +569,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target2.TargetHits++;				
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Bottle Hit",temp,0f);				
+				Hudtext.Add("Bottle Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target2,MissionController.Target2.TargetHits));
 				
 			}
@@ -580,7 +580,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target3.TargetHits++;				
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Bottle Hit",temp,0f);				
+				Hudtext.Add("Bottle Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target3,MissionController.Target3.TargetHits));
 				
 			}			
@@ -597,7 +597,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target1.TargetHits++;				
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Can Hit",temp,0f);				
+				Hudtext.Add("Can Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target1,MissionController.Target1.TargetHits));
 				
 			}
@@ -608,7 +608,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target2.TargetHits++;				
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Can Hit",temp,0f);				
+				Hudtext.Add("Can Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target2,MissionController.Target2.TargetHits));
 				
 			}
@@ -619,7 +619,7 @@ public class ArrowPhysics : MonoBehaviour
 				MissionController.Target3.TargetHits++;				
 				Destroy(col.gameObject);
 				Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-				Hudtext.Add("Can Hit",temp,0f);				
+				Hudtext.Add("Can Hit",hudTextColor,0f);				
 				Debug.Log(MissionController.TargetsLeft(MissionController.Target3,MissionController.Target3.TargetHits));
 				
 			}			
@@ -639,7 +639,7 @@ public class ArrowPhysics : MonoBehaviour
 				{
 					MissionController.Target1.TargetHits++;					
 					Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-					Hudtext.Add("Boat Target Hit",temp,0f);					
+					Hudtext.Add("Boat Target Hit",hudTextColor,0f);					
 					Destroy(col.gameObject);
 			        Debug.Log(MissionController.TargetsLeft(MissionController.Target1,MissionController.Target1.TargetHits));
 			    }
@@ -648,7 +648,7 @@ public class ArrowPhysics : MonoBehaviour
 				{					
 					MissionController.Target2.TargetHits++;
 					Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-					Hudtext.Add("Boat Target Hit",temp,0f);
+					Hudtext.Add("Boat Target Hit",hudTextColor,0f);
 					Destroy(col.gameObject);
 					Debug.Log(MissionController.TargetsLeft(MissionController.Target2,MissionController.Target2.TargetHits));
 				}
@@ -657,7 +657,7 @@ public class ArrowPhysics : MonoBehaviour
 				{
 					MissionController.Target3.TargetHits++;
 					Instantiate(TargetHitEffect,gameObject.transform.position,Quaternion.identity);
-					Hudtext.Add("Boat Target  Hit",temp,0f);
+					Hudtext.Add("Boat Target  Hit",hudTextColor,0f);
 					Destroy(col.gameObject);
 					Debug.Log(MissionController.TargetsLeft(MissionController.Target3,MissionController.Target3.TargetHits));
 				}				
