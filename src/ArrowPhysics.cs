@@ -68,7 +68,7 @@ public class ArrowPhysics : MonoBehaviour
 		
 		// Each arrow adds its own HUD text child under the shared HUD root, and the score popups
 		// for this shot go there.
-		GameObject Hud =(GameObject)NGUITools.AddChild(HUDRoot.go,HudTextObject);
+		GameObject Hud =NGUITools.AddChild(HUDRoot.go,HudTextObject);
 		Hudtext=Hud.GetComponentInChildren<HUDText>();
 		
     }
