@@ -91,7 +91,6 @@ public class ArrowPhysics : MonoBehaviour
 			// step on.
 			newPos +=velocity*Time.deltaTime;			
 			Vector3 deltaPosition =newPos - oldPos;
-			float distance =deltaPosition.magnitude;
 			// oldPos takes the position from before this step's move, so the next step's
 			// deltaPosition is measured from here.
 			oldPos =transform.position;
