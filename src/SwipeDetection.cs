@@ -392,11 +392,11 @@ public class SwipeDetection : MonoBehaviour {
 		// The casts keep the division in float; integer division would give 0 for any value below
 		// the max. For example, range 30, next upgrade 40, max 60 gives fills of 0.5 and about
 		// 0.67. A max of 0 yields infinity or NaN rather than an exception.
-		float RangeFraction = (float)Range/(float)MaxRange;
+		float RangeFraction = (float)Range/MaxRange;
 		RangeSprite1.fillAmount = RangeFraction;
 		
 		int NextUpgradeRange = WeaponUpgradeScript.GetNextUpgradeRange(WeaponNumber);
-		float NextUpgradeRangeFraction = (float)NextUpgradeRange/(float)MaxRange;
+		float NextUpgradeRangeFraction = (float)NextUpgradeRange/MaxRange;
 		RangeSprite2.fillAmount = NextUpgradeRangeFraction;
 		
 		Debug.Log (NextUpgradeRange);
@@ -407,11 +407,11 @@ public class SwipeDetection : MonoBehaviour {
 		Stability = WeaponUpgradeScript.GetStability(WeaponNumber);
 		
 		int MaxStability = WeaponUpgradeScript.GetMaxStability(WeaponNumber);
-		float StabilityFraction = (float)Stability/(float)MaxStability;
+		float StabilityFraction = (float)Stability/MaxStability;
 		StabilitySprite1.fillAmount = StabilityFraction;
 		
 		int NextUpgradeStability = WeaponUpgradeScript.GetNextUpgradeStability(WeaponNumber);
-		float NextUpgradeStabilityFraction = (float)NextUpgradeStability/(float)MaxStability;
+		float NextUpgradeStabilityFraction = (float)NextUpgradeStability/MaxStability;
 		StabilitySprite2.fillAmount = NextUpgradeStabilityFraction;
 		
 		if(WeaponUpgradeScript.isUpgradeAvailable(WeaponNumber))
@@ -518,11 +518,11 @@ public class SwipeDetection : MonoBehaviour {
 		Zoom = WeaponUpgradeScript.GetZoom(WeaponNumber);
 		
 		int MaxZoom = WeaponUpgradeScript.GetMaxZoom(WeaponNumber);
-		float ZoomFraction = (float)Zoom/(float)MaxZoom;
+		float ZoomFraction = (float)Zoom/MaxZoom;
 		ZoomSprite1.fillAmount = ZoomFraction;
 		
 		int NextUpgradeZoom = WeaponUpgradeScript.GetNextUpgradeZoom(WeaponNumber);
-		float NextUpgradeZoomFraction = (float)NextUpgradeZoom/(float)MaxZoom;
+		float NextUpgradeZoomFraction = (float)NextUpgradeZoom/MaxZoom;
 		ZoomSprite2.fillAmount = NextUpgradeZoomFraction;
 		
 		GemsLabel.text = PlayerPrefs.GetInt ("TotalGems").ToString();
@@ -636,11 +636,11 @@ public class SwipeDetection : MonoBehaviour {
 		Range = WeaponUpgradeScript.GetRange(WeaponNumber);
 		
 		int MaxRange = WeaponUpgradeScript.GetMaxRange(WeaponNumber);
-		float RangeFraction = (float)Range/(float)MaxRange;
+		float RangeFraction = (float)Range/MaxRange;
 		RangeSprite1.fillAmount = RangeFraction;
 		
 		int NextUpgradeRange = WeaponUpgradeScript.GetNextUpgradeRange(WeaponNumber);
-		float NextUpgradeRangeFraction = (float)NextUpgradeRange/(float)MaxRange;
+		float NextUpgradeRangeFraction = (float)NextUpgradeRange/MaxRange;
 		RangeSprite2.fillAmount = NextUpgradeRangeFraction;
 		
 		Debug.Log (NextUpgradeRange);
@@ -651,22 +651,22 @@ public class SwipeDetection : MonoBehaviour {
 		Stability = WeaponUpgradeScript.GetStability(WeaponNumber);
 		
 		int MaxStability = WeaponUpgradeScript.GetMaxStability(WeaponNumber);
-		float StabilityFraction = (float)Stability/(float)MaxStability;
+		float StabilityFraction = (float)Stability/MaxStability;
 		StabilitySprite1.fillAmount = StabilityFraction;
 		
 		int NextUpgradeStability = WeaponUpgradeScript.GetNextUpgradeStability(WeaponNumber);
-		float NextUpgradeStabilityFraction = (float)NextUpgradeStability/(float)MaxStability;
+		float NextUpgradeStabilityFraction = (float)NextUpgradeStability/MaxStability;
 		StabilitySprite2.fillAmount = NextUpgradeStabilityFraction;
 		
 		
 		Zoom = WeaponUpgradeScript.GetZoom(WeaponNumber);
 		
 		int MaxZoom = WeaponUpgradeScript.GetMaxZoom(WeaponNumber);
-		float ZoomFraction = (float)Zoom/(float)MaxZoom;
+		float ZoomFraction = (float)Zoom/MaxZoom;
 		ZoomSprite1.fillAmount = ZoomFraction;
 		
 		int NextUpgradeZoom = WeaponUpgradeScript.GetNextUpgradeZoom(WeaponNumber);
-		float NextUpgradeZoomFraction = (float)NextUpgradeZoom/(float)MaxZoom;
+		float NextUpgradeZoomFraction = (float)NextUpgradeZoom/MaxZoom;
 		ZoomSprite2.fillAmount = NextUpgradeZoomFraction;
 		
 		GemsLabel.text = PlayerPrefs.GetInt ("TotalGems").ToString();
