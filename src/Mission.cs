@@ -109,8 +109,7 @@ public class Mission : MonoBehaviour
 		if (isMissionAccomplished())
 		{
 			int Eachportion = MaximumPrizeMoneyForLevel / 4;
-			int Eachstar = Eachportion * (1 + NewStarsGained);
-			return Eachstar;
+			return Eachportion * (1 + NewStarsGained);
 		}
 		return 0;
 	}
