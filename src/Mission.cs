@@ -128,15 +128,15 @@ public class Mission : MonoBehaviour
 	/// Blinks the timer by toggling its object every 0.25 s, then restarts itself while time is
 	/// above zero. When time hits zero it shows 0 and ends the mission.
 	/// </summary>
-	IEnumerator TimeFlickering(float timerValue)
+	IEnumerator TimeFlickering(float blinkInterval)
 	{
 		if (time > 0)
 		{
 			CountDownSource.enabled = true;
 			TimerLabel.SetActive(false);
-			yield return new WaitForSeconds(timerValue);
+			yield return new WaitForSeconds(blinkInterval);
 			TimerLabel.SetActive(true);
-			yield return new WaitForSeconds(timerValue);
+			yield return new WaitForSeconds(blinkInterval);
 			StartCoroutine(TimeFlickering(0.25f));
 		}
 		else if (time == 0)
