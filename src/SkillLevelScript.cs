@@ -78,7 +78,7 @@ public class SkillLevelScript : MonoBehaviour
 					SkillLevelLabel.text = StarsGotInThisSkillLevel.ToString() + "/" + RequiredStarsForThisSkillLevel.ToString();
 					CurrentSkillLevelLabel.text = CurrentSkillLevel.ToString();
 					
-					FillAmountValue = (float)TotalStarValue/(float)SkillLevelStars[i];
+					FillAmountValue = (float)TotalStarValue/SkillLevelStars[i];
 					SkillLevelSlider.fillAmount = FillAmountValue;
 										
 					ContinueLoop = false;
@@ -92,7 +92,7 @@ public class SkillLevelScript : MonoBehaviour
 	/// </summary>
 	void Start() 
 	{
-		GameObject GO = (GameObject)NGUITools.AddChild(HUDRoot.go, HudTextObject);
+		GameObject GO = NGUITools.AddChild(HUDRoot.go, HudTextObject);
 		Hudtext = GO.GetComponentInChildren<HUDText>();
 		
 		// The counter is static and shared across scenes, so it is cleared before recounting.
