@@ -92,8 +92,7 @@ public class SkillLevelScript : MonoBehaviour
 	/// </summary>
 	void Start() 
 	{
-		GameObject GO = NGUITools.AddChild(HUDRoot.go, HudTextObject);
-		Hudtext = GO.GetComponentInChildren<HUDText>();
+		Hudtext = NGUITools.AddChild(HUDRoot.go, HudTextObject).GetComponentInChildren<HUDText>();
 		
 		// The counter is static and shared across scenes, so it is cleared before recounting.
 		CurrentSkillLevel = 0;
