@@ -173,7 +173,7 @@ public class BowPhysics : MonoBehaviour {
 					StartCoroutine (ZoomInWithoutBow ());
 				}
 
-			GameObject aa = Instantiate (arrowPrefab, launchPosition.transform.position, launchPosition.transform.rotation) as GameObject;
+			GameObject arrow = Instantiate (arrowPrefab, launchPosition.transform.position, launchPosition.transform.rotation) as GameObject;
 			// Sound plays only when SfxValue is exactly 1; a missing key reads as 0 and stays
 			// silent.
 			if (PlayerPrefs.GetInt ("SfxValue") == 1) {
@@ -182,7 +182,7 @@ public class BowPhysics : MonoBehaviour {
 			}
 
 			// Keeps the new arrow from colliding with the shooter's root collider at spawn.
-			Physics.IgnoreCollision (aa.collider, transform.root.collider);
+			Physics.IgnoreCollision (arrow.collider, transform.root.collider);
 			lastShot = Time.time;
 
                 // Not checked before firing, so it can go below zero.
