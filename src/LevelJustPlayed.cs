@@ -48,7 +48,7 @@ public class LevelJustPlayed : MonoBehaviour {
 	{
 		controller = GameObject.FindGameObjectWithTag("WeaponController").GetComponent<WeaponController>();
 			
-		WeaponPurchaseRecord controller1=controller.GetComponent<WeaponPurchaseRecord>();
+		WeaponPurchaseRecord purchaseRecord=controller.GetComponent<WeaponPurchaseRecord>();
 		
 		
 		
@@ -86,10 +86,10 @@ public class LevelJustPlayed : MonoBehaviour {
 			}
 		}
 		
-		for(int i=noOfBowsUnlocked ;i<controller1.StarsRequiredToPurchaseWeapon.Length;i++)
+		for(int i=noOfBowsUnlocked ;i<purchaseRecord.StarsRequiredToPurchaseWeapon.Length;i++)
 		{
     		// Each locked bow whose stars are reached shows the notice and plays the sound.
-    		if(PlayerPrefs.GetInt("TotalStars")>=controller1.StarsRequiredToPurchaseWeapon[i])
+    		if(PlayerPrefs.GetInt("TotalStars")>=purchaseRecord.StarsRequiredToPurchaseWeapon[i])
 			{
 				NotifyForNewBow.SetActive(true);
 				
