@@ -40,9 +40,9 @@ public class SwipeRotationPlayer : TouchLogic
 		yaw = oRotation.y > 180 ? oRotation.y - 360 : oRotation.y;
 		// Stability divided by 100 picks the sway: 5 gives 0.15, 10 gives 0.08, 15 gives 0.04 and
 		// 20 gives 0. Any other value keeps value/100.
-		float temp = PlaySelectedLevel.StabilityValue;
-		noiseX = temp / 100;
-		noiseY = temp / 100;
+		float stability = PlaySelectedLevel.StabilityValue;
+		noiseX = stability / 100;
+		noiseY = stability / 100;
 
 		if (noiseX == 0.05f)
 		{
