@@ -36,13 +36,13 @@ public class camelGenerator : MonoBehaviour {
 				camel.animation["walk"].speed = Random.Range(0.0f,5.0f);
 				// The integer overload gives 0 or 1, giving even odds of the highlighter being
 				// shown.
-				int Opitcal = Random.Range (0,2);
+				int highlighterRoll = Random.Range (0,2);
 
-				if(Opitcal == 0)
+				if(highlighterRoll == 0)
 				{
 					CamelHighLighter[RandomCamel].GetComponent<SpriteRenderer>().enabled = false;
 				}
-				else if(Opitcal == 1)
+				else if(highlighterRoll == 1)
 				{
 					CamelHighLighter[RandomCamel].GetComponent<SpriteRenderer>().enabled = true;
 				}
@@ -60,13 +60,13 @@ public class camelGenerator : MonoBehaviour {
 				
 				
 				camel.animation["walk"].speed = Random.Range(0.0f,5.0f);
-				int Opitcal = Random.Range (0,2);
+				int highlighterRoll = Random.Range (0,2);
 				
-				if(Opitcal == 0)
+				if(highlighterRoll == 0)
 				{
 					CamelHighLighter[RandomCamel].GetComponent<SpriteRenderer>().enabled = false;
 				}
-				else if(Opitcal == 1)
+				else if(highlighterRoll == 1)
 				{
 					CamelHighLighter[RandomCamel].GetComponent<SpriteRenderer>().enabled = true;
 				}
@@ -83,13 +83,13 @@ public class camelGenerator : MonoBehaviour {
 				
 				
 				camel.animation["walk"].speed = Random.Range(0.0f,5.0f);
-				int Opitcal = Random.Range (0,2);
+				int highlighterRoll = Random.Range (0,2);
 				
-				if(Opitcal == 0)
+				if(highlighterRoll == 0)
 				{
 					CamelHighLighter[RandomCamel].GetComponent<SpriteRenderer>().enabled = false;
 				}
-				else if(Opitcal == 1)
+				else if(highlighterRoll == 1)
 				{
 					CamelHighLighter[RandomCamel].GetComponent<SpriteRenderer>().enabled = true;
 				}
