@@ -79,8 +79,8 @@ public class LevelSelectionScript : MonoBehaviour {
 				
 				StageLevels [i].UnLockedObject.SetActive (true);
 
-				int j = i + 1;
-				string levelString = "Level" + j.ToString ();
+				int levelNumber = i + 1;
+				string levelString = "Level" + levelNumber.ToString ();
 				
 				// Star count 0 to 3 is read from "LevelN"; any other value leaves the stars as
 				// they were.
@@ -147,8 +147,8 @@ public class LevelSelectionScript : MonoBehaviour {
 				StageLevels [i].UnLockedObject.SetActive (true);
 
 				// Slot i maps to level i+22, so slot 0 is Level22.
-				int j = i + 22;
-				string levelString = "Level" + j.ToString ();
+				int levelNumber = i + 22;
+				string levelString = "Level" + levelNumber.ToString ();
 				
 				if (PlayerPrefs.GetInt (levelString) == 0) {
 					StageLevels [i].Star1.SetActive (false);
@@ -210,8 +210,8 @@ public class LevelSelectionScript : MonoBehaviour {
 				
 				StageLevels [i].UnLockedObject.SetActive (true);
 
-				int j = i + 43;
-				string levelString = "Level" + j.ToString ();
+				int levelNumber = i + 43;
+				string levelString = "Level" + levelNumber.ToString ();
 				
 				if (PlayerPrefs.GetInt (levelString) == 0) {
 					StageLevels [i].Star1.SetActive (false);
