@@ -77,7 +77,7 @@ public class BowPhysics : MonoBehaviour {
     public IEnumerator ZoomInWithoutBow()
     {
 		ZoomFunctionalityScript.ReloadingEffect = true;
-		Camera.main.fieldOfView = 60f;
+		Camera.main.fieldOfView = FOV;
         yield return new WaitForSeconds(2f);
 		ZoomReload.ZoomReload();
 		ZoomFunctionalityScript.ReloadingEffect = false;
@@ -197,8 +197,8 @@ public class BowPhysics : MonoBehaviour {
 			// clamped at 60.
 			mainCamera.camera.fieldOfView += FOV * Time.deltaTime / zoomSpeed;
 			
-			if(mainCamera.camera.fieldOfView > 60f){
-				mainCamera.camera.fieldOfView = 60f;
+			if(mainCamera.camera.fieldOfView > FOV){
+				mainCamera.camera.fieldOfView = FOV;
 			}
 	}
 }
