@@ -5,7 +5,7 @@ public class BoatSpeed : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		float Indicator = (float)PlayerPrefs.GetInt ("Level");
+		float Indicator = PlayerPrefs.GetInt ("Level");
 		// Level 21 is not rebased and stays at 21, while 22 becomes 1.
 		if (Indicator > 21 && Indicator < 42) {
 			Indicator = Indicator - 21;
