@@ -5,16 +5,16 @@ public class BoatSpeed : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		float Indicator = PlayerPrefs.GetInt ("Level");
+		float level = PlayerPrefs.GetInt ("Level");
 		// Level 21 is not rebased and stays at 21, while 22 becomes 1.
-		if (Indicator > 21 && Indicator < 42) {
-			Indicator = Indicator - 21;
+		if (level > 21 && level < 42) {
+			level = level - 21;
 		}
 		// Level 42 becomes 1; level 41 becomes 20 through the previous branch.
-		if (Indicator >= 42) {
-			Indicator = Indicator - 41;
+		if (level >= 42) {
+			level = level - 41;
 		}
-		float Success = 0.2f * Indicator;
+		float Success = 0.2f * level;
 		// Mathf.Sign returns 1 for zero, so a speed of 0 gains positive speed.
 		if (Mathf.Sign (SpeedOfBoat) == -1f) {
 			Success = -1f * Success;
