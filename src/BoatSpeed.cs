@@ -14,13 +14,13 @@ public class BoatSpeed : MonoBehaviour {
 		if (level >= 42) {
 			level = level - 41;
 		}
-		float Success = 0.2f * level;
+		float speedIncrement = 0.2f * level;
 		// Mathf.Sign returns 1 for zero, so a speed of 0 gains positive speed.
 		if (Mathf.Sign (SpeedOfBoat) == -1f) {
-			Success = -1f * Success;
+			speedIncrement = -1f * speedIncrement;
 		}
 		
-		SpeedOfBoat = SpeedOfBoat + Success;
+		SpeedOfBoat = SpeedOfBoat + speedIncrement;
 		
 	}
 	
