@@ -26,12 +26,12 @@ public class BoatTraffic : MonoBehaviour
 	void GenerateBoat()
 	{
 		// Yields 1 or 2, so Boat needs at least two entries.
-		int randomCar = Random.Range(1,3);
-		if(randomCar==1)
+		int randomBoat = Random.Range(1,3);
+		if(randomBoat==1)
 		{
 			Instantiate (Boat[0]);
 		}
-		else if(randomCar==2)
+		else if(randomBoat==2)
 		{
 			Instantiate (Boat[1]);
 		}
