@@ -56,18 +56,18 @@ public class PinchZoom : MonoBehaviour {
 		    //Detect if player spin the wheel to the left
 	        if (Input.GetAxis("Mouse ScrollWheel") > 0f)
 			{
-				var zoomValue1 = Input.GetAxis("Mouse ScrollWheel");
+				var scrollDelta = Input.GetAxis("Mouse ScrollWheel");
 				// Scrolling up widens the view. The factor 15 scales small wheel steps: 0.1 × 0.5
 				// × 15 gives 0.75 degrees.
-				camera.fieldOfView += zoomValue1 * perspectiveZoomSpeed * 15;
+				camera.fieldOfView += scrollDelta * perspectiveZoomSpeed * 15;
 				camera.fieldOfView = Mathf.Clamp(camera.fieldOfView,60 - zoomValue,60);
 				
 			}
 			//Detect if player spin the wheel to the right 
 	        else if (Input.GetAxis("Mouse ScrollWheel") < 0f)
 			{
-				var zoomValue2 = Input.GetAxis("Mouse ScrollWheel");
-				camera.fieldOfView += zoomValue2 * perspectiveZoomSpeed * 15;
+				var scrollDelta = Input.GetAxis("Mouse ScrollWheel");
+				camera.fieldOfView += scrollDelta * perspectiveZoomSpeed * 15;
 				camera.fieldOfView = Mathf.Clamp(camera.fieldOfView,60 - zoomValue,60);
 
 			}
